@@ -1,0 +1,8 @@
+var builder = WebApplication.CreateBuilder(args);
+var startup = new DaqProject.Startup();
+startup.ConfigureServices(builder.Services);
+
+var app = builder.Build();
+startup.Configure(app, app.Environment);
+app.Run();
+
