@@ -1,3 +1,5 @@
+using Dapper;
+using Npgsql;
 using DaqProject.Services.Song.Models;
 
 namespace DaqProject.Repositories
@@ -6,16 +8,10 @@ namespace DaqProject.Repositories
   {
     public List<Genre> GetTopGenreByMonth()
     {
-      // The single row has a null date, so the service's date filter always drops it.
-      List<Genre> genre = new(){
-        new Genre()
-          {
-            region="test",
-            genre="test",
-            totalSong=1000,
-            date=null
-          }
-        };
+      using NpgsqlConnection connection = new(Database.ConnectionString);
+      List<Genre> genre = connection.Query<Genre>(
+        "select distinct on (region, date) region, genre, totalsong, date from music " +
+        "order by region, date, totalsong desc").ToList();
       return genre;
     }
   }

@@ -1,3 +1,5 @@
+using Dapper;
+using Npgsql;
 using DaqProject.Services.Song.Models;
 
 namespace DaqProject.Repositories
@@ -6,15 +8,8 @@ namespace DaqProject.Repositories
   {
     public List<Rain> GetRainsByCountry(string country)
     {
-      // The date is null, so the range filter always removes this row.
-      List<Rain> rains = new(){
-        new Rain()
-          {
-            country="test",
-            rain="t",
-            date=null
-          }
-        };
+      using NpgsqlConnection connection = new(Database.ConnectionString);
+      List<Rain> rains = connection.Query<Rain>("select country, rain, date from rain").ToList();
       return rains;
     }
   }

@@ -1,3 +1,5 @@
+using Dapper;
+using Npgsql;
 using DaqProject.Services.Song.Models;
 
 namespace DaqProject.Repositories
@@ -6,15 +8,8 @@ namespace DaqProject.Repositories
   {
     public List<Weather> GetWeatherByCountry(string country)
     {
-      // The date is null, so this row never survives the service's date filter.
-      List<Weather> weathers = new(){
-        new Weather()
-          {
-            country="test",
-            temp=0,
-            date=null
-          }
-        };
+      using NpgsqlConnection connection = new(Database.ConnectionString);
+      List<Weather> weathers = connection.Query<Weather>("select country, temp, date from weather").ToList();
       return weathers;
     }
   }
