@@ -71,7 +71,7 @@ public class SongTests : IClassFixture<WebApplicationFactory<Program>>
     [Fact]
     public async Task TempJoinsTopGenrePerRegionAndDate()
     {
-        var rows = await Get("/getTopGenreWithTemp?fromDate=2022-11-30&toDate=2022-12-31");
+        var rows = await Get("/getTopGenreWithTemp?fromDate=2022-12-01&toDate=2022-12-31");
 
         Assert.Equal(new[] { "north pop 15 12-20 ", "north pop 20 12-05 1.5", "north rock 30 12-10 -2", "south jazz 3 12-01 4" }, rows);
     }
@@ -79,7 +79,7 @@ public class SongTests : IClassFixture<WebApplicationFactory<Program>>
     [Fact]
     public async Task WeatherLabelsOnlyTAsRainy()
     {
-        var rows = await Get("/getTopGenreWithWeather?fromDate=2022-11-30&toDate=2022-12-31");
+        var rows = await Get("/getTopGenreWithWeather?fromDate=2022-12-01&toDate=2022-12-31");
 
         Assert.Equal(new[] { "north pop 15 12-20 Clear", "north pop 20 12-05 Rainy", "north rock 30 12-10 Clear", "south jazz 3 12-01 Clear" }, rows);
     }
@@ -87,10 +87,10 @@ public class SongTests : IClassFixture<WebApplicationFactory<Program>>
     [Theory]
     [InlineData("/getTopGenreWithTemp")]
     [InlineData("/getTopGenreWithWeather")]
-    public async Task WithoutDatesTakesDecemberAfterTheFirst(string url)
+    public async Task WithoutDatesTakesDecember(string url)
     {
         var rows = await Get(url);
 
-        Assert.Equal(new[] { "12-20", "12-05", "12-10" }, rows.Select(r => r.Split(' ')[3]));
+        Assert.Equal(new[] { "12-20", "12-05", "12-10", "12-01" }, rows.Select(r => r.Split(' ')[3]));
     }
 }

@@ -10,8 +10,8 @@ namespace DaqProject.Services.Song
   {
     public IEnumerable<GenreList<GenreTemp>> GetTopGenreByMonthWithTemp(DateTime? fromDate, DateTime? toDate)
     {
-      // Without fromDate, the range is open from the start of 1 December 2022, so records dated
-      // exactly on that day are excluded.
+      // Without fromDate, the range starts on 1 December 2022, and records dated on that day are
+      // included.
       if (fromDate == null)
         fromDate = new DateTime(2022, 12, 01);
       if (toDate == null)
@@ -20,13 +20,12 @@ namespace DaqProject.Services.Song
       MusicContext musicContext = new();
       WeatherContext weatherContext = new();
 
-      // The lower bound is exclusive and the upper bound inclusive; null dates compare false and
-      // are dropped.
-      var musics = musicContext.GetTopGenreByMonth().Where(s => s.date > fromDate &&
+      // Both bounds are inclusive; null dates compare false and are dropped.
+      var musics = musicContext.GetTopGenreByMonth().Where(s => s.date >= fromDate &&
         s.date <= toDate).ToList();
       // An empty string is passed because every country is fetched and the join then matches by
       // region.
-      var weathers = weatherContext.GetWeatherByCountry("").Where(s => s.date > fromDate &&
+      var weathers = weatherContext.GetWeatherByCountry("").Where(s => s.date >= fromDate &&
         s.date <= toDate).ToList();
 
       // The cross join keeps only pairs with equal region and an identical DateTime, including
@@ -61,10 +60,10 @@ namespace DaqProject.Services.Song
       MusicContext musicContext = new();
       RainContext rainContext = new();
 
-      var musics = musicContext.GetTopGenreByMonth().Where(s => s.date > fromDate &&
+      var musics = musicContext.GetTopGenreByMonth().Where(s => s.date >= fromDate &&
         s.date <= toDate).ToList();
-      // The same half-open date window as the music rows keeps the join consistent.
-      var weathers = rainContext.GetRainsByCountry("").Where(s => s.date > fromDate &&
+      // The same inclusive date window as the music rows keeps the join consistent.
+      var weathers = rainContext.GetRainsByCountry("").Where(s => s.date >= fromDate &&
         s.date <= toDate).ToList();
 
       return (from music in musics
